@@ -1,0 +1,73 @@
+using System;
+using System.Windows.Forms;
+
+namespace CardControler
+{
+    /// <summary>
+    /// Formulár pre uvodne prihlasenie
+    /// </summary>
+    public partial class FrmLogin : Form
+    {
+        public FrmLogin()
+        {
+            InitializeComponent();
+        }
+
+        private void FrmLogin_Load(object sender, EventArgs e)
+        {
+            // Applies the enabled state and the default address and port for the initial checkbox
+            // state before the dialog is shown.
+            chkDHCP_CheckedChanged(this, null);
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            string strErr;
+
+            byte[] bpIP = new byte[4];
+
+            // With automatic addressing the fields hold fixed values, so no validation is done.
+            if (chkDHCP.Checked)
+            {
+                DialogResult = DialogResult.OK;
+                return;
+            }
+
+            if (!txtIP.validate(out strErr, bpIP))
+            {
+                MessageBox.Show(this, strErr, "Accessor 1.7");
+                return;
+            }
+            // The allowed port range of 1 to 65534 comes from the designer settings of txtPort.
+            int intTemp = int.Parse(txtPort.Text);
+            if (!txtPort.validate(out strErr, intTemp))
+            {
+                MessageBox.Show(this, strErr, "Accessor 1.7");
+                return;
+            }
+            DialogResult = DialogResult.OK;
+        }
+
+        private void chkDHCP_CheckedChanged(object sender, EventArgs e)
+        {
+            if (chkDHCP.Checked)
+            {
+                txtPort.Text = "80";
+                txtIP.Text = "syrenix";
+                txtIP.Enabled = false;
+                txtPort.Enabled = false;
+                // The fields are disabled here, so earlier error marks are cleared.
+                errorProviderIP.SetError(txtIP, null);
+                errProviderPort.SetError(txtPort, null);
+            }
+            else
+            {
+                txtIP.Text = "192.168.168.123";
+                txtPort.Text = "80";
+                txtIP.Enabled = true;
+                txtPort.Enabled = true;
+            }
+
+        }
+    }
+}
