@@ -53,7 +53,7 @@ namespace CardControler
             if (chkDHCP.Checked)
             {
                 txtPort.Text = "80";
-                txtIP.Text = "syrenix";
+                txtIP.Text = Controller.DHCP_NAME;
                 txtIP.Enabled = false;
                 txtPort.Enabled = false;
                 // The fields are disabled here, so earlier error marks are cleared.

@@ -415,10 +415,9 @@ namespace CardControler
 
             // Quotes are doubled so the value stays a literal inside the filter expression.
             string cardFilter = (cardNr ?? string.Empty).Replace("'", "''");
-            // This is a prefix match: any stored card number that starts with cardNr is a
-            // conflict, and the first match's colID is reported. An empty cardNr matches every
-            // row.
-            ControllerData.tblUserRow[] conflictRows = (ControllerData.tblUserRow[])tblUser.Select("colCardNo like '" + cardFilter + "%'");
+            // A stored card number equal to cardNr is a conflict, and the first match's colID is
+            // reported.
+            ControllerData.tblUserRow[] conflictRows = (ControllerData.tblUserRow[])tblUser.Select("colCardNo = '" + cardFilter + "'");
             if (conflictRows.Length > 0)
             {
                 conflictLine = (int)conflictRows[0].colID;

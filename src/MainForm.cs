@@ -394,10 +394,11 @@ namespace CardControler
                                             {
                                                 // The reloaded row is updated locally and then
                                                 // accepted, so the restored rights do not show as
-                                                // pending changes. Only Door1 and Door2 are copied
-                                                // back, even on four-door units.
+                                                // pending changes.
                                                 foundedRows[0].Door1 = oldRow.Door1;
                                                 foundedRows[0].Door2 = oldRow.Door2;
+                                                foundedRows[0].Door3 = oldRow.Door3;
+                                                foundedRows[0].Door4 = oldRow.Door4;
                                                 foundedRows[0].AcceptChanges();
                                             }
                                         }
@@ -999,7 +1000,7 @@ namespace CardControler
         {
             switch (e.ColumnIndex)
             {
-                case 5:
+                case 4:
                     if (e.Value != null)
                     {
                         DateTime val = (DateTime)e.Value;
@@ -1485,9 +1486,9 @@ namespace CardControler
                 }
                 finally
                 {
-                    // If the OleDbConnection constructor throws, MyConnection is still null here,
-                    // and this line throws a NullReferenceException.
-                    MyConnection.Close();
+                    // If the OleDbConnection constructor throws, MyConnection is still null here.
+                    if (MyConnection != null)
+                        MyConnection.Close();
                 }
             }
             saveDlg.Dispose();
