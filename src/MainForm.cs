@@ -231,6 +231,9 @@ namespace CardControler
             bool noSave = false;
             DataRowState lastPage = DataRowState.Unchanged;
             ControllerData.tblUserDataTable oldData = null;
+            // The controller closes up its user IDs after each delete, so the IDs of later rows
+            // are shifted down by the number of users already deleted.
+            uint deletedCount = 0;
 
             controller.loadPageUsers(out lastPageAddress, out errorMessage);
 
@@ -270,7 +273,7 @@ namespace CardControler
                     if (deleteAll)
                     {
                         if (row.RowState != DataRowState.Added)
-                            allGood = controller.deleteUser(out errorMessage, (UInt32)row[0, DataRowVersion.Original]);
+                            allGood = controller.deleteUser(out errorMessage, (UInt32)row[0, DataRowVersion.Original] - deletedCount++);
                     }
                     else if (doCopy)
                     {
@@ -319,11 +322,11 @@ namespace CardControler
                                     lastPage = DataRowState.Modified;
                                     if (row.RowState == DataRowState.Deleted)
                                     {
-                                        allGood = controller.deleteUser(out errorMessage, (UInt32)row[0, DataRowVersion.Original]);
+                                        allGood = controller.deleteUser(out errorMessage, (UInt32)row[0, DataRowVersion.Original] - deletedCount++);
                                     }
                                     else
                                     {
-                                        allGood = controller.updateUser(out errorMessage, row.colID, row.colName, row.Door1, row.Door2, row.Door3, row.Door4);
+                                        allGood = controller.updateUser(out errorMessage, row.colID - deletedCount, row.colName, row.Door1, row.Door2, row.Door3, row.Door4);
                                     }
                                 }
                                 break;
