@@ -1,0 +1,86 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using ControllerStub;
+using Xunit;
+
+namespace CardControler.Tests
+{
+    // The users jobs, run through MainForm's own LoadData and Save (needs a display: Xvfb).
+    public class MainFormTests : IDisposable
+    {
+        private const BindingFlags PRIVATE = BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly Device device = new Device { Doors = 2 };
+        private readonly MainForm form = new MainForm();
+        private readonly Controller controller;
+        private readonly ControllerData data;
+        private string err;
+
+        public MainFormTests()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            device.Port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            device.Start();
+
+            controller = (Controller)typeof(MainForm).GetField("controller", PRIVATE).GetValue(form);
+            data = (ControllerData)typeof(MainForm).GetField("controllerData", PRIVATE).GetValue(form);
+            controller.name = device.Name;
+            controller.password = device.Password;
+            controller.setIpAddr("127.0.0.1");
+            controller.setIpPort(device.Port.ToString());
+            Assert.True(controller.connect(out err), err);
+            Assert.True(controller.loadPageAddUser(out _, out err), err);
+            foreach (string card in new[] { "1", "2", "3", "4", "5" })
+                Assert.True(controller.addUser(out err, "U" + card, card), err);
+            Assert.True(Call("LoadData", true));
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            device.Stop();
+        }
+
+        private bool Call(string method, params object[] args)
+        {
+            return (bool)typeof(MainForm).GetMethod(method, PRIVATE).Invoke(form, args);
+        }
+
+        private ControllerData.tblUserRow Row(int i)
+        {
+            return (ControllerData.tblUserRow)data.tblUser.Rows[i];
+        }
+
+        [Fact]
+        public void SaveSendsDeletedChangedAndAddedUsers()
+        {
+            int line;
+            Row(1).Delete();
+            Row(3).colName = "Kim";
+            Row(3).Door2 = false;
+            Assert.True(Helper.AddRowToTbllUser(data.tblUser, "New", "99", new[] { true, true, true, true }, out line));
+
+            Assert.True(Call("Save", true, false));
+
+            Assert.Equal(5, data.tblUser.Rows.Count);
+            Assert.Equal("U1 U3 Kim U5 New", string.Join(" ", Array.ConvertAll(data.tblUser.Select(), r => (string)r["colName"])));
+            Assert.Equal(3u, Row(2).colID);
+            Assert.False(Row(2).Door2);
+            Assert.Equal("99", Row(4).colCardNo);
+        }
+
+        [Fact]
+        public void DeleteAllRemovesEveryUser()
+        {
+            Assert.True(Call("Save", true, true));
+
+            Assert.Empty(data.tblUser.Rows);
+            ControllerData fresh = new ControllerData();
+            Assert.True(controller.getData(out err, fresh.tblUser, Helper.ControllerTable.Users), err);
+            Assert.Empty(fresh.tblUser.Rows);
+        }
+    }
+}
