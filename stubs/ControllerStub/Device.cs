@@ -428,7 +428,7 @@ namespace ControllerStub
                     return EditPage(Row(door + "Name", "<input type=text name=COXDOOR21 value='" + doorNames[d] + "' maxlength=16>", "<input type=submit name=S3" + d + " value=Save>"));
                 if (f["E4" + d] != null)
                     return EditPage(Row(door + "Open Door Delay(second)", "<input type=text name=COXDELAY21 value='" + doorDelays[d] + "' maxlength=3>", "<input type=submit name=S4" + d + " value=Save>"));
-                if (f["S3" + d] != null)
+                if (f["S3" + d] != null && f["COXDOOR21"] != null)
                 {
                     doorNames[d] = f["COXDOOR21"] ?? "";
                     return SettingsPage(Message("Successfully."));

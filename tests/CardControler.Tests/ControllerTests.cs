@@ -234,7 +234,7 @@ namespace CardControler.Tests
         [Fact]
         public void SetSuperCards()
         {
-            Controller c = Connect(1);
+            Controller c = Connect(4);
             Assert.True(c.loadPageSupercards(out _, out err, "111", "222"), err);
             Assert.Equal("111", c.getSuperCard1);
             Assert.Equal("222", c.getSuperCard2);
