@@ -464,18 +464,18 @@ namespace CardControler
             htmlResponse = null;
             {
                 request = (HttpWebRequest)WebRequest.Create(url);
-                if (parameters != null)
-                {
-                    request.Method = "POST";
-                    request.ContentType = "application/x-www-form-urlencoded";
-                    byte[] bytes = encodingUTF8.GetBytes(parameters);
-                    request.ContentLength = bytes.Length;
-                    os = request.GetRequestStream();
-                    os.Write(bytes, 0, bytes.Length);
-                    os.Close();
-                }
                 try
                 {
+                    if (parameters != null)
+                    {
+                        request.Method = "POST";
+                        request.ContentType = "application/x-www-form-urlencoded";
+                        byte[] bytes = encodingUTF8.GetBytes(parameters);
+                        request.ContentLength = bytes.Length;
+                        os = request.GetRequestStream();
+                        os.Write(bytes, 0, bytes.Length);
+                        os.Close();
+                    }
                     response = (HttpWebResponse)request.GetResponse();
                     ok = response.StatusDescription == "OK";
                     if (ok)

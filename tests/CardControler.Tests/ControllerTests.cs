@@ -78,7 +78,7 @@ namespace CardControler.Tests
         }
 
         [Fact]
-        public void ConnectReadsTheSettingsAndRefusesAWrongPasswordOrNoDevice()
+        public void ConnectReadsTheSettingsAndFailsOnAWrongPasswordNoDeviceOrALostDevice()
         {
             device.Dhcp = true;
             Controller c = Connect(4);
@@ -96,6 +96,10 @@ namespace CardControler.Tests
             Controller none = NewController(FreePort(), "admin", "1234");
             Assert.False(none.connect(out err));
             Assert.StartsWith(Helper.getLocale("msgCannotConnect"), err);
+
+            device.Stop();
+            Assert.False(c.loadPageUsers(out _, out err));
+            Assert.False(c.isConnected);
         }
 
         [Fact]
