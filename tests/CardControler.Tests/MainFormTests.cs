@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Windows.Forms;
 using ControllerStub;
 using Xunit;
 
@@ -19,10 +20,7 @@ namespace CardControler.Tests
 
         public MainFormTests()
         {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            device.Port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            device.Port = FreePort();
             device.Start();
 
             controller = (Controller)typeof(MainForm).GetField("controller", PRIVATE).GetValue(form);
@@ -42,6 +40,15 @@ namespace CardControler.Tests
         {
             form.Dispose();
             device.Stop();
+        }
+
+        private static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
         }
 
         private bool Call(string method, params object[] args)
@@ -81,6 +88,50 @@ namespace CardControler.Tests
             ControllerData fresh = new ControllerData();
             Assert.True(controller.getData(out err, fresh.tblUser, Helper.ControllerTable.Users), err);
             Assert.Empty(fresh.tblUser.Rows);
+        }
+
+        [Fact]
+        public void SaveCopiesUsersToAUnitWithAnotherSerialWithTheirDoorRights()
+        {
+            Device other = new Device { Doors = 4, Serial = "99999", Port = FreePort() };
+            other.Start();
+            // Answers Yes to the copy question (msgCopyData) that Save asks.
+            Timer yes = new Timer { Interval = 100 };
+            yes.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Modal)
+                    {
+                        yes.Stop();
+                        f.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+            };
+            try
+            {
+                int line;
+                Assert.True(Helper.AddRowToTbllUser(data.tblUser, "New", "99", new[] { true, false, true, false }, out line));
+                controller.setIpPort(other.Port.ToString());
+                Assert.True(controller.connect(out err), err);
+                yes.Start();
+
+                Assert.True(Call("Save", true, false));
+
+                Assert.False(yes.Enabled);
+                ControllerData copied = new ControllerData();
+                Assert.True(controller.getData(out err, copied.tblUser, Helper.ControllerTable.Users), err);
+                Assert.Equal("U1 U2 U3 U4 U5 New", string.Join(" ", Array.ConvertAll(copied.tblUser.Select(), r => (string)r["colName"])));
+                foreach (ControllerData.tblUserDataTable t in new[] { copied.tblUser, data.tblUser })
+                {
+                    ControllerData.tblUserRow row = (ControllerData.tblUserRow)t.Select("colCardNo = '99'")[0];
+                    Assert.Equal("True False True False", string.Join(" ", row.Door1, row.Door2, row.Door3, row.Door4));
+                }
+            }
+            finally
+            {
+                yes.Dispose();
+                other.Stop();
+            }
         }
     }
 }
