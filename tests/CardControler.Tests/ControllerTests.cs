@@ -17,7 +17,7 @@ namespace CardControler.Tests
             device.Stop();
         }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();

@@ -1,6 +1,4 @@
 using System;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using ControllerStub;
@@ -20,7 +18,7 @@ namespace CardControler.Tests
 
         public MainFormTests()
         {
-            device.Port = FreePort();
+            device.Port = ControllerTests.FreePort();
             device.Start();
 
             controller = (Controller)typeof(MainForm).GetField("controller", PRIVATE).GetValue(form);
@@ -40,15 +38,6 @@ namespace CardControler.Tests
         {
             form.Dispose();
             device.Stop();
-        }
-
-        private static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
         }
 
         private bool Call(string method, params object[] args)
@@ -93,7 +82,7 @@ namespace CardControler.Tests
         [Fact]
         public void SaveCopiesUsersToAUnitWithAnotherSerialWithTheirDoorRights()
         {
-            Device other = new Device { Doors = 4, Serial = "99999", Port = FreePort() };
+            Device other = new Device { Doors = 4, Serial = "99999", Port = ControllerTests.FreePort() };
             other.Start();
             // Answers Yes to the copy question (msgCopyData) that Save asks.
             Timer yes = new Timer { Interval = 100 };
