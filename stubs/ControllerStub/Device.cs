@@ -430,7 +430,7 @@ namespace ControllerStub
                     return EditPage(Row(door + "Open Door Delay(second)", "<input type=text name=COXDELAY21 value='" + doorDelays[d] + "' maxlength=3>", "<input type=submit name=S4" + d + " value=Save>"));
                 if (f["S3" + d] != null && f["COXDOOR21"] != null)
                 {
-                    doorNames[d] = f["COXDOOR21"] ?? "";
+                    doorNames[d] = f["COXDOOR21"];
                     return SettingsPage(Message("Successfully."));
                 }
                 if (f["S4" + d] != null)
