@@ -231,9 +231,6 @@ namespace CardControler
             bool noSave = false;
             DataRowState lastPage = DataRowState.Unchanged;
             ControllerData.tblUserDataTable oldData = null;
-            // The controller closes up its user IDs after each delete, so the IDs of later rows
-            // are shifted down by the number of users already deleted.
-            uint deletedCount = 0;
 
             controller.loadPageUsers(out lastPageAddress, out errorMessage);
 
@@ -273,7 +270,7 @@ namespace CardControler
                     if (deleteAll)
                     {
                         if (row.RowState != DataRowState.Added)
-                            allGood = controller.deleteUser(out errorMessage, (UInt32)row[0, DataRowVersion.Original] - deletedCount++);
+                            allGood = controller.deleteUser(out errorMessage, (UInt32)row[0, DataRowVersion.Original]);
                     }
                     else if (doCopy)
                     {
@@ -322,11 +319,11 @@ namespace CardControler
                                     lastPage = DataRowState.Modified;
                                     if (row.RowState == DataRowState.Deleted)
                                     {
-                                        allGood = controller.deleteUser(out errorMessage, (UInt32)row[0, DataRowVersion.Original] - deletedCount++);
+                                        allGood = controller.deleteUser(out errorMessage, (UInt32)row[0, DataRowVersion.Original]);
                                     }
                                     else
                                     {
-                                        allGood = controller.updateUser(out errorMessage, row.colID - deletedCount, row.colName, row.Door1, row.Door2, row.Door3, row.Door4);
+                                        allGood = controller.updateUser(out errorMessage, row.colID, row.colName, row.Door1, row.Door2, row.Door3, row.Door4);
                                     }
                                 }
                                 break;

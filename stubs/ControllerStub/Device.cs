@@ -28,7 +28,7 @@ namespace ControllerStub
         private const string TableHead = "<table border=1 align=center><tr><th>Item</th><th>Value</th><th>Operation</th></tr>";
         private static readonly string[,] Menu = { { "s7", "Home" }, { "s1", "AddCard" }, { "s2", "Users" }, { "s4", "Swipe" }, { "s5", "Configure" }, { "s6", "Exit" } };
 
-        private class User { public string Card, Name; public bool[] Doors = { true, true, true, true }; }
+        private class User { public int Id; public string Card, Name; public bool[] Doors = { true, true, true, true }; }
         private class Event { public string Card, Name, Status; public DateTime Time; }
 
         private readonly List<User> users = new List<User>();
@@ -68,9 +68,8 @@ namespace ControllerStub
                 User user = users.Find(u => u.Card == card);
                 if (autoAdd && user == null)
                 {
-                    users.Add(new User { Card = card, Name = "" });
                     added++;
-                    Console.WriteLine("Card " + card + " added as user " + users.Count);
+                    Console.WriteLine("Card " + card + " added as user " + Add(card, "").Id);
                     return;
                 }
                 bool allowed = user != null && user.Doors[door - 1];
@@ -285,7 +284,18 @@ namespace ControllerStub
         private void AddUser(string card, string name)
         {
             if (!string.IsNullOrEmpty(card) && users.Find(u => u.Card == card) == null)
-                users.Add(new User { Card = card, Name = name ?? "" });
+                Add(card, name ?? "");
+        }
+
+        // A user keeps its ID for good; a new one takes the first ID that is free. users stays in ID order.
+        private User Add(string card, string name)
+        {
+            int i = 0;
+            while (i < users.Count && users[i].Id == i + 1)
+                i++;
+            User user = new User { Id = i + 1, Card = card, Name = name };
+            users.Insert(i, user);
+            return user;
         }
 
         private string AutoAdd(NameValueCollection f)
@@ -315,8 +325,8 @@ namespace ControllerStub
                 + "<input type=submit name=PE value='Last'> Total Users: " + users.Count + "</form>"
                 + "<form method=post action=ACT_ID_324><table border=1 align=center><tr><th>ID</th><th>Card NO</th><th>Name</th><th>Operation</th></tr>");
             for (int i = start; i < end; i++)
-                sb.Append("<tr align=center><td>" + (i + 1) + "</td><td>" + Cell(users[i].Card) + "</td><td>" + Cell(users[i].Name)
-                    + "</td><td><input type=submit name=E" + i + " value=Edit><input type=submit name=D" + i + " value=Delete></td></tr>");
+                sb.Append("<tr align=center><td>" + users[i].Id + "</td><td>" + Cell(users[i].Card) + "</td><td>" + Cell(users[i].Name)
+                    + "</td><td><input type=submit name=E" + (users[i].Id - 1) + " value=Edit><input type=submit name=D" + (users[i].Id - 1) + " value=Delete></td></tr>");
             return Page("s2", sb.Append("</table></form>").ToString());
         }
 
@@ -328,9 +338,10 @@ namespace ControllerStub
                 int n;
                 if (key == null || key.Length < 2 || "ESDX".IndexOf(key[0]) < 0 || !int.TryParse(key.Substring(1), out n))
                     continue;
-                if (n < 0 || n >= users.Count)
+                int at = users.FindIndex(u => u.Id == n + 1);
+                if (at < 0)
                     break;
-                User user = users[n];
+                User user = users[at];
                 switch (key[0])
                 {
                     case 'E':
@@ -346,13 +357,13 @@ namespace ControllerStub
                         for (int d = 0; d < Doors; d++)
                             if (f[(24 + d).ToString()] != null)
                                 user.Doors[d] = f[(24 + d).ToString()] != "0";
-                        return UsersPage(n / PageSize + 1);
+                        return UsersPage(at / PageSize + 1);
                     case 'D':
                         return Page("s2", "<form method=post action=ACT_ID_324><p align=center>Delete user " + (n + 1) + ", card " + user.Card + "?</p>"
                             + "<p align=center><input type=submit name=X" + n + " value=OK></p></form>");
                     default:
-                        users.RemoveAt(n);
-                        return UsersPage(n / PageSize + 1);
+                        users.RemoveAt(at);
+                        return UsersPage(at / PageSize + 1);
                 }
             }
             return UsersPage(1);

@@ -120,21 +120,22 @@ namespace CardControler.Tests
         }
 
         [Fact]
-        public void AddUpdateAndDeleteAUser()
+        public void AddUpdateAndDeleteAUserByItsKeptID()
         {
             Controller c = Connect(2);
-            AddUsers(c, "100", "200", "300");
+            AddUsers(c, "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12");
             Assert.True(c.loadPageUsers(out _, out err), err);
-            Assert.True(c.updateUser(out err, 2, "Bob", false, true, true, true), err);
             Assert.True(c.deleteUser(out err, 1), err);
+            Assert.True(c.updateUser(out err, 2, "Bob", false, true, true, true), err);
 
             ControllerData.tblUserDataTable users = Users(c);
-            Assert.Equal(2, users.Rows.Count);
-            Assert.Equal(1u, User(users, 0).colID);
-            Assert.Equal("200", User(users, 0).colCardNo);
-            Assert.Equal("Bob", User(users, 0).colName);
-            Assert.False(User(users, 0).Door1);
-            Assert.Equal("300", User(users, 1).colCardNo);
+            Assert.Equal(11, users.Rows.Count);
+            Assert.Equal("2 2 Bob False", string.Join(" ", User(users, 0).colID, User(users, 0).colCardNo, User(users, 0).colName, User(users, 0).Door1));
+            Assert.Equal(12u, User(users, 10).colID);
+
+            AddUsers(c, "99");
+            users = Users(c);
+            Assert.Equal("1 99", User(users, 0).colID + " " + User(users, 0).colCardNo);
         }
 
         [Fact]

@@ -51,26 +51,29 @@ namespace CardControler.Tests
         }
 
         [Fact]
-        public void SaveSendsDeletedChangedAndAddedUsers()
+        public void SaveSendsDeletedChangedAndAddedUsersByTheirKeptIDs()
         {
             int line;
             Row(1).Delete();
             Row(3).colName = "Kim";
-            Row(3).Door2 = false;
+            Row(4).Door2 = false;
             Assert.True(Helper.AddRowToTbllUser(data.tblUser, "New", "99", new[] { true, true, true, true }, out line));
 
             Assert.True(Call("Save", true, false));
 
-            Assert.Equal(5, data.tblUser.Rows.Count);
-            Assert.Equal("U1 U3 Kim U5 New", string.Join(" ", Array.ConvertAll(data.tblUser.Select(), r => (string)r["colName"])));
-            Assert.Equal(3u, Row(2).colID);
-            Assert.False(Row(2).Door2);
-            Assert.Equal("99", Row(4).colCardNo);
+            Assert.Equal("1 U1 True, 2 New True, 3 U3 True, 4 Kim True, 5 U5 False", string.Join(", ",
+                Array.ConvertAll(data.tblUser.Select(), r => r["colID"] + " " + r["colName"] + " " + r["Door2"])));
+            Assert.Equal("99", Row(1).colCardNo);
         }
 
         [Fact]
         public void DeleteAllRemovesEveryUser()
         {
+            Assert.True(controller.loadPageAddUser(out _, out err), err);
+            for (int card = 6; card <= 12; card++)
+                Assert.True(controller.addUser(out err, "U" + card, card.ToString()), err);
+            Assert.True(Call("LoadData", true));
+
             Assert.True(Call("Save", true, true));
 
             Assert.Empty(data.tblUser.Rows);
