@@ -67,13 +67,13 @@ namespace CardControler
             if (status == true)
             {
                 tsttxtStatus.Text = Helper.getLocale("steConnectedNr") + controller.getSerialNumber;
-                tsttxtStatus.Size = new Size(180, 25);
+                tsttxtStatus.Size = new Size(340, 25);
                 tsbtnConnect.Text = Helper.getLocale("steDisconnect");
             }
             else
             {
                 tsttxtStatus.Text = Helper.getLocale("steNotConnected");
-                tsttxtStatus.Size = new Size(80, 25);
+                tsttxtStatus.Size = new Size(110, 25);
                 tsbtnConnect.Text = Helper.getLocale("steConnect");
             }
             tsbtnSave.Enabled = status;
