@@ -367,7 +367,7 @@ namespace CardControler
                         {
                             foreach (ControllerData.tblUserRow oldRow in oldData)
                             {
-                                if (oldRow.RowState == DataRowState.Added)
+                                if (oldRow.RowState == DataRowState.Added || (doCopy && oldRow.RowState != DataRowState.Deleted))
                                 {
                                     bool updatedNeeded;
                                     // On a two-door unit only Door1 and Door2 decide the check.

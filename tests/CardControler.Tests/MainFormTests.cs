@@ -102,6 +102,7 @@ namespace CardControler.Tests
             try
             {
                 int line;
+                Row(2).Door1 = false;
                 Assert.True(Helper.AddRowToTbllUser(data.tblUser, "New", "99", new[] { true, false, true, false }, out line));
                 controller.setIpPort(other.Port.ToString());
                 Assert.True(controller.connect(out err), err);
@@ -114,10 +115,11 @@ namespace CardControler.Tests
                 Assert.True(controller.getData(out err, copied.tblUser, Helper.ControllerTable.Users), err);
                 Assert.Equal("U1 U2 U3 U4 U5 New", string.Join(" ", Array.ConvertAll(copied.tblUser.Select(), r => (string)r["colName"])));
                 foreach (ControllerData.tblUserDataTable t in new[] { copied.tblUser, data.tblUser })
-                {
-                    ControllerData.tblUserRow row = (ControllerData.tblUserRow)t.Select("colCardNo = '99'")[0];
-                    Assert.Equal("True False True False", string.Join(" ", row.Door1, row.Door2, row.Door3, row.Door4));
-                }
+                    foreach (string doors in new[] { "3 False True True True", "99 True False True False" })
+                    {
+                        ControllerData.tblUserRow row = (ControllerData.tblUserRow)t.Select("colCardNo = '" + doors.Split(' ')[0] + "'")[0];
+                        Assert.Equal(doors, string.Join(" ", row.colCardNo, row.Door1, row.Door2, row.Door3, row.Door4));
+                    }
             }
             finally
             {
