@@ -358,6 +358,8 @@ namespace CardControler
 
                 if (sendRequest(out data, out errMsg, urlOfController + PAGE_BACKUP, "E12=Edit"))
                     index = data.IndexOf("<td>MAC Address</td><td>");
+                else
+                    index = -1;
                 if (index > 0)
                 {
                     macAddressOfControler = Helper.subStringNbsp(data, "<td>MAC Address</td><td>", "<", ref index);
@@ -899,6 +901,7 @@ namespace CardControler
                 index=contentIndex;
                 for (int ix = 1; ix <= getCountOfDoors; ix++)
                 {
+                    ok = false;
                     switch(ix)
                     {
                         case 2: delay =delay2; break;
@@ -950,6 +953,7 @@ namespace CardControler
                 index=contentIndex;
                 for (int ix = 1; ix <= getCountOfDoors; ix++)
                 {
+                    ok = false;
                     contentIndex = index;
                     doorNr = Helper.intToString(ix - 1);
                     door = Helper.intToString(ix);
@@ -976,6 +980,8 @@ namespace CardControler
                             ok = true;
                         }
                     }
+                    if (!ok)
+                        break;
                 }
             }
             if (!ok)
@@ -1096,15 +1102,17 @@ namespace CardControler
                 {
                     if (htmlResponse.Contains("Operation</th></tr><tr align=center><td>Year</td><td><select name=21><option"))
                     {
+                        // One second is added for the time the request takes.
+                        newDateTime = newDateTime.AddSeconds(1);
                         year = Helper.intToString(newDateTime.Year);
                         month = Helper.intToString(newDateTime.Month);
                         day = Helper.intToString(newDateTime.Day);
                         hour = Helper.intToString(newDateTime.Hour);
                         minute = Helper.intToString(newDateTime.Minute);
-                        if (newDateTime.Second < 9)
-                            sec="0" + Helper.intToString(newDateTime.Second + 1);
+                        if (newDateTime.Second < 10)
+                            sec="0" + Helper.intToString(newDateTime.Second);
                         else
-                            sec = Helper.intToString(newDateTime.Second + 1);
+                            sec = Helper.intToString(newDateTime.Second);
                         post = "21=" + year + "&22=" + month + "&23=" + day + "&24=" + hour + "&25=" + minute + "&26=" + sec + "&S23=Save";
                         if (loadPage(out htmlResponse, out errMsg, urlOfController + PAGE_BACKUP, post))
                             if (htmlResponse.Contains(">Adjust Time Successfully<"))
