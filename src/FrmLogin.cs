@@ -38,8 +38,10 @@ namespace CardControler
                 MessageBox.Show(this, strErr, "Accessor 1.7");
                 return;
             }
-            // The allowed port range of 1 to 65534 comes from the designer settings of txtPort.
-            int intTemp = int.Parse(txtPort.Text);
+            // The allowed port range of 1 to 65534 comes from the designer settings of txtPort. An
+            // empty or non-numeric port is checked as 0, as txtPort itself does.
+            int intTemp;
+            int.TryParse(txtPort.Text, out intTemp);
             if (!txtPort.validate(out strErr, intTemp))
             {
                 MessageBox.Show(this, strErr, "Accessor 1.7");

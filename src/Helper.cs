@@ -231,6 +231,7 @@ namespace CardControler
             for (; result && i < countFields; i++)
             {
                 result = nextValue(htmlCode, ref position, out strTemp);
+                if (!result) break;
                 switch (dType[i])
                 {
                     case ControllerDataType.tString:

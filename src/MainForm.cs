@@ -733,9 +733,9 @@ namespace CardControler
                     return;
                 }
             }
-            // Int32.Parse runs before validate, so a non-numeric port throws here instead of
-            // showing the validation message.
-            int port = Int32.Parse(txtPort.Text);
+            // An empty or non-numeric port is checked as 0, so validate shows its message.
+            int port;
+            Int32.TryParse(txtPort.Text, out port);
             if (!txtPort.validate(out message, port))
             {
                 MessageBox.Show(this, message, ACCO_NAME);
@@ -1149,6 +1149,7 @@ namespace CardControler
 
                     foreach (ControllerData.tblUserRow row in controllerData.tblUser.Rows)
                     {
+                        if (row.RowState == DataRowState.Deleted) continue;
                         for (int i = 0; i < countOfColumns; ++i)
                         {
                             if (!Convert.IsDBNull(row[i]))

@@ -50,7 +50,7 @@ namespace CardControler.Tests
         }
 
         [Fact]
-        public void ParseTableFailsOnAnEventWithoutDate()
+        public void ParseTableFailsOnAnEventWithoutDateOrWithAnUnclosedStatus()
         {
             string html = EVENTS_HEAD
                 + "<tr><td>8</td><td>42</td><td>Ann</td><td>Allow IN</td><td>2026-12-17 08:30:05</td></tr>"
@@ -60,6 +60,11 @@ namespace CardControler.Tests
 
             Assert.False(Helper.parseTable(out lines, html, data.tblEvent, Helper.ControllerTable.Events, 0, 1));
             Assert.Equal(1, lines);
+            Assert.Single(data.tblEvent.Rows);
+
+            string truncated = EVENTS_HEAD + "<tr><td>9</td><td>42</td><td>Ann</td><td>Allow IN</tr></table>";
+            Assert.False(Helper.parseTable(out lines, truncated, data.tblEvent, Helper.ControllerTable.Events, 0, 1));
+            Assert.Equal(0, lines);
             Assert.Single(data.tblEvent.Rows);
         }
 

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace CardControler.Tests
 {
-    // The users jobs, run through MainForm's own LoadData and Save (needs a display: Xvfb).
+    // The users jobs and the port checks, run through MainForm's own handlers (needs a display: Xvfb).
     public class MainFormTests : IDisposable
     {
         private const BindingFlags PRIVATE = BindingFlags.NonPublic | BindingFlags.Instance;
@@ -43,6 +43,56 @@ namespace CardControler.Tests
         private bool Call(string method, params object[] args)
         {
             return (bool)typeof(MainForm).GetMethod(method, PRIVATE).Invoke(form, args);
+        }
+
+        private void Click(string handler)
+        {
+            typeof(MainForm).GetMethod(handler, PRIVATE).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        // Runs action while a timer hands each modal dialog that it shows, once, to answer, and
+        // returns how many dialogs were shown.
+        private static int Answer(Action action, Action<Form> answer)
+        {
+            int shown = 0;
+            Form last = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Modal && f != last)
+                    {
+                        last = f;
+                        shown++;
+                        answer(f);
+                        return;
+                    }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return shown;
+        }
+
+        // Answers Yes to message boxes, and saves a file dialog under path.
+        private static void YesOrSaveAs(Form f, string path)
+        {
+            foreach (Control c in f.Controls)
+                if (c.GetType() == typeof(ComboBox) && c.Text == "")
+                {
+                    c.Text = path;
+                    foreach (Control b in f.Controls)
+                        if (b is Button && b.Text == "Save")
+                            ((Button)b).PerformClick();
+                    return;
+                }
+            f.DialogResult = DialogResult.Yes;
         }
 
         private ControllerData.tblUserRow Row(int i)
@@ -87,18 +137,6 @@ namespace CardControler.Tests
         {
             Device other = new Device { Doors = 4, Serial = "99999", Port = ControllerTests.FreePort() };
             other.Start();
-            // Answers Yes to the copy question (msgCopyData) that Save asks.
-            Timer yes = new Timer { Interval = 100 };
-            yes.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.Modal)
-                    {
-                        yes.Stop();
-                        f.DialogResult = DialogResult.Yes;
-                        return;
-                    }
-            };
             try
             {
                 int line;
@@ -106,11 +144,9 @@ namespace CardControler.Tests
                 Assert.True(Helper.AddRowToTbllUser(data.tblUser, "New", "99", new[] { true, false, true, false }, out line));
                 controller.setIpPort(other.Port.ToString());
                 Assert.True(controller.connect(out err), err);
-                yes.Start();
 
-                Assert.True(Call("Save", true, false));
-
-                Assert.False(yes.Enabled);
+                // Answers Yes to the copy question (msgCopyData) that Save asks.
+                Assert.Equal(1, Answer(() => Assert.True(Call("Save", true, false)), f => f.DialogResult = DialogResult.Yes));
                 ControllerData copied = new ControllerData();
                 Assert.True(controller.getData(out err, copied.tblUser, Helper.ControllerTable.Users), err);
                 Assert.Equal("U1 U2 U3 U4 U5 New", string.Join(" ", Array.ConvertAll(copied.tblUser.Select(), r => (string)r["colName"])));
@@ -123,8 +159,43 @@ namespace CardControler.Tests
             }
             finally
             {
-                yes.Dispose();
                 other.Stop();
+            }
+        }
+
+        [Fact]
+        public void AnEmptyPortIsRefusedWithAMessageAtLoginAndInTheNetworkSettings()
+        {
+            using (FrmLogin login = new FrmLogin())
+            {
+                login.Controls.Find("txtIP", true)[0].Text = "127.0.0.1";
+                login.Controls.Find("txtPort", true)[0].Text = "";
+                Assert.Equal(1, Answer(() => typeof(FrmLogin).GetMethod("btnOK_Click", PRIVATE).Invoke(login, new object[] { null, EventArgs.Empty }),
+                    f => f.DialogResult = DialogResult.OK));
+                Assert.Equal(DialogResult.None, login.DialogResult);
+            }
+
+            ((ComboBox)form.Controls.Find("cboMaskNetwork", true)[0]).SelectedIndex = 0;
+            form.Controls.Find("txtIPAddress", true)[0].Text = "127.0.0.1";
+            form.Controls.Find("txtGateway", true)[0].Text = "";
+            form.Controls.Find("txtPort", true)[0].Text = "";
+            Assert.Equal(1, Answer(() => Click("btnIPAddress_Click"), f => f.DialogResult = DialogResult.No));
+        }
+
+        [Fact]
+        public void ExportWritesTheUsersLeftAfterADelete()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            Row(1).Delete();
+            try
+            {
+                Assert.Equal(2, Answer(() => Click("tsMenuItmExportUsers_Click"), f => YesOrSaveAs(f, path)));
+                Assert.Equal("colID;colCardNo;colName;Door1;Door2 1;1;U1;True;True 3;3;U3;True;True 4;4;U4;True;True 5;5;U5;True;True",
+                    string.Join(" ", System.IO.File.ReadAllLines(path)));
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
             }
         }
     }
