@@ -45,9 +45,9 @@ namespace CardControler.Tests
             return (bool)typeof(MainForm).GetMethod(method, PRIVATE).Invoke(form, args);
         }
 
-        private void Click(string handler)
+        private static void Click(Form target, string handler)
         {
-            typeof(MainForm).GetMethod(handler, PRIVATE).Invoke(form, new object[] { null, EventArgs.Empty });
+            target.GetType().GetMethod(handler, PRIVATE).Invoke(target, new object[] { null, EventArgs.Empty });
         }
 
         // Runs action while a timer hands each modal dialog that it shows, once, to answer, and
@@ -170,8 +170,7 @@ namespace CardControler.Tests
             {
                 login.Controls.Find("txtIP", true)[0].Text = "127.0.0.1";
                 login.Controls.Find("txtPort", true)[0].Text = "";
-                Assert.Equal(1, Answer(() => typeof(FrmLogin).GetMethod("btnOK_Click", PRIVATE).Invoke(login, new object[] { null, EventArgs.Empty }),
-                    f => f.DialogResult = DialogResult.OK));
+                Assert.Equal(1, Answer(() => Click(login, "btnOK_Click"), f => f.DialogResult = DialogResult.OK));
                 Assert.Equal(DialogResult.None, login.DialogResult);
             }
 
@@ -179,7 +178,7 @@ namespace CardControler.Tests
             form.Controls.Find("txtIPAddress", true)[0].Text = "127.0.0.1";
             form.Controls.Find("txtGateway", true)[0].Text = "";
             form.Controls.Find("txtPort", true)[0].Text = "";
-            Assert.Equal(1, Answer(() => Click("btnIPAddress_Click"), f => f.DialogResult = DialogResult.No));
+            Assert.Equal(1, Answer(() => Click(form, "btnIPAddress_Click"), f => f.DialogResult = DialogResult.No));
         }
 
         [Fact]
@@ -189,7 +188,7 @@ namespace CardControler.Tests
             Row(1).Delete();
             try
             {
-                Assert.Equal(2, Answer(() => Click("tsMenuItmExportUsers_Click"), f => YesOrSaveAs(f, path)));
+                Assert.Equal(2, Answer(() => Click(form, "tsMenuItmExportUsers_Click"), f => YesOrSaveAs(f, path)));
                 Assert.Equal("colID;colCardNo;colName;Door1;Door2 1;1;U1;True;True 3;3;U3;True;True 4;4;U4;True;True 5;5;U5;True;True",
                     string.Join(" ", System.IO.File.ReadAllLines(path)));
             }
