@@ -376,12 +376,12 @@ namespace CardControler
         {   
             readRTC(htmlResponse, ref index);
             doorName = Helper.subStringNbsp(htmlResponse, "<td>#1 Door&nbsp;Name</td><td>", "<", ref index);
-            int ppp=htmlResponse.IndexOf("<td>#2 Door&nbsp;Name</td><td>", index,200);
-            countOfDoors=ppp>-1?2:1;
+            int doorNameIndex=htmlResponse.IndexOf("<td>#2 Door&nbsp;Name</td><td>", index,200);
+            countOfDoors=doorNameIndex>-1?2:1;
             if (countOfDoors>1)
             {
-                ppp=htmlResponse.IndexOf("<td>#3 Door&nbsp;Name</td><td>", index,400);
-                if (ppp>-1)
+                doorNameIndex=htmlResponse.IndexOf("<td>#3 Door&nbsp;Name</td><td>", index,400);
+                if (doorNameIndex>-1)
                     countOfDoors= 4;
             }
             if (countOfDoors>1)
@@ -401,11 +401,11 @@ namespace CardControler
                 doorDelay4 = Helper.subStringNbsp(htmlResponse, "<td>#4 Door&nbsp;Open Door Delay(second)</td><td>", "<", ref index);
             }
             readSupercards(htmlResponse, index);
-            int result = index;
+            int searchFrom = index;
             index = htmlResponse.IndexOf("following IP address</td>", index);
             if (index == -1)
             {
-                index = result;
+                index = searchFrom;
                 isDHCPAddr = true;
                 index = htmlResponse.IndexOf("Obtain an IP address automatically</td>", index);
             }
@@ -444,7 +444,7 @@ namespace CardControler
             if (rtc!=null)
             {
                 DateTime parsedDate=DateTime.ParseExact(rtc,"yyyy-MM-dd HH:mm:ss",CultureInfo.InvariantCulture);
-                timeDiffToComputer =parsedDate.Subtract(DateTime.Now); ;
+                timeDiffToComputer =parsedDate.Subtract(DateTime.Now);
                 return true;
             }
             else

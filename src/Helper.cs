@@ -135,12 +135,12 @@ namespace CardControler
         {
             int startPosition = htmlCode.IndexOf("<td", position) + 3;
             startPosition = htmlCode.IndexOf(">", startPosition) + 1;
-            int endOfTable = htmlCode.IndexOf("</td", startPosition);
+            int endOfCell = htmlCode.IndexOf("</td", startPosition);
             // position moves past "</td>" so the next call starts at the following cell.
-            position = endOfTable + 5;
-            if (endOfTable >= startPosition)    //>= preto, aby mohlo byt aj prazdne
+            position = endOfCell + 5;
+            if (endOfCell >= startPosition)    //>= preto, aby mohlo byt aj prazdne
             {
-                strValue = htmlCode.Substring(startPosition, endOfTable - startPosition);
+                strValue = htmlCode.Substring(startPosition, endOfCell - startPosition);
                 return true;
             }
 
