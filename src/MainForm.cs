@@ -512,10 +512,10 @@ namespace CardControler
             DataRowView row = dataGridViewUsers.Rows[e.RowIndex].DataBoundItem as DataRowView;
             if (row != null)
             {
-                DataRow it = (dataGridViewUsers.Rows[e.RowIndex].DataBoundItem as DataRowView).Row;
-                if (it != null)
+                DataRow dataRow = row.Row;
+                if (dataRow != null)
                 {
-                    switch (it.RowState)
+                    switch (dataRow.RowState)
                     {
                         case DataRowState.Added:
                             // Styles are compared first so a style is not reassigned on every
@@ -620,8 +620,8 @@ namespace CardControler
                 DataRowView row = dataGridViewUsers.Rows[e.RowIndex].DataBoundItem as DataRowView;
                 if (row != null)
                 {
-                    DataRow it = (dataGridViewUsers.Rows[e.RowIndex].DataBoundItem as DataRowView).Row;
-                    if (it.RowState != DataRowState.Added && it.RowState != DataRowState.Detached)
+                    DataRow dataRow = row.Row;
+                    if (dataRow.RowState != DataRowState.Added && dataRow.RowState != DataRowState.Detached)
                         e.Cancel = true;
                 }
             }
@@ -725,9 +725,9 @@ namespace CardControler
             }
             if (!String.IsNullOrEmpty(txtGateway.Text))
             {
-                bool tst = (ip[0] == gw[0] && ip[1] == gw[1]);
-                if (tst && !wideMask) tst = ip[2] == gw[2];
-                if (!tst)
+                bool sameSegment = (ip[0] == gw[0] && ip[1] == gw[1]);
+                if (sameSegment && !wideMask) sameSegment = ip[2] == gw[2];
+                if (!sameSegment)
                 {
                     MessageBox.Show(this, Helper.getLocale("msgGwOnBadSegment"), ACCO_NAME);
                     return;
@@ -1190,16 +1190,16 @@ namespace CardControler
 
             if (controllerData.tblUser.Rows.Count > 0 && MessageBox.Show(this, Helper.getLocale("msgAddImportUsers"), ACCO_NAME, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No) return;
 
-            OpenFileDialog saveDlg = new OpenFileDialog();
-            saveDlg.Filter = "csv|*.csv|Text|*.txt";
-            saveDlg.Title = "Import";
+            OpenFileDialog openDlg = new OpenFileDialog();
+            openDlg.Filter = "csv|*.csv|Text|*.txt";
+            openDlg.Title = "Import";
 
-            if (saveDlg.ShowDialog(this) == DialogResult.OK && saveDlg.FileName != "")
+            if (openDlg.ShowDialog(this) == DialogResult.OK && openDlg.FileName != "")
             {
-                string[] s1 = null;
+                string[] lines = null;
                 try
                 {
-                    s1 = File.ReadAllLines(saveDlg.FileName);
+                    lines = File.ReadAllLines(openDlg.FileName);
                 }
                 catch (Exception ex)
                 {
@@ -1208,9 +1208,9 @@ namespace CardControler
                 }
                 if (goodLoaded)
                 {
-                    foreach (string str1 in s1)
+                    foreach (string line in lines)
                     {
-                        string[] items = str1.Split(delimiterChars);
+                        string[] items = line.Split(delimiterChars);
                         // Accepts only lines with 3, 5 or 7 fields, matching the export format.
                         // The first field must parse as an int, otherwise the line is skipped
                         // silently, which drops a header line. Any other field count aborts the
@@ -1264,7 +1264,7 @@ namespace CardControler
                     Save(true, false);  // save controllerData and refresh view
                 }
             }
-            saveDlg.Dispose();
+            openDlg.Dispose();
         }
 
         private void btnSupecard_Click(object sender, EventArgs e)
@@ -1423,15 +1423,15 @@ namespace CardControler
 
             if (controllerData.tblUser.Rows.Count > 0 && MessageBox.Show(this, Helper.getLocale("msgAddImportUsers"), ACCO_NAME, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No) return;
 
-            OpenFileDialog saveDlg = new OpenFileDialog();
-            saveDlg.Filter = "DB MS Accsess|*.mdb";
-            saveDlg.Title = "Import";
+            OpenFileDialog openDlg = new OpenFileDialog();
+            openDlg.Filter = "DB MS Accsess|*.mdb";
+            openDlg.Title = "Import";
 
-            if (saveDlg.ShowDialog(this) == DialogResult.OK && saveDlg.FileName != "")
+            if (openDlg.ShowDialog(this) == DialogResult.OK && openDlg.FileName != "")
             {
                 OleDbConnection MyConnection = null;
                 // Jet 4.0 can read only .mdb files and runs only in a 32-bit process.
-                string MyConnectString = "Provider=Microsoft.JET.OlEDB.4.0;Data Source=" + saveDlg.FileName;
+                string MyConnectString = "Provider=Microsoft.JET.OlEDB.4.0;Data Source=" + openDlg.FileName;
 
                 try
                 {
@@ -1450,16 +1450,16 @@ namespace CardControler
                     int countDoorWasImported = 0;
                     foreach (DataRow row in dt.Rows)
                     {
-                        string sss;
+                        string cardNo;
 
                         // Rows whose identifier does not convert are counted separately from
                         // duplicate card numbers. All imported rows get every door enabled and
                         // remain unsaved until Save is pressed.
-                        if (Helper.convert16RTo10(row[0].ToString(), out sss))
+                        if (Helper.convert16RTo10(row[0].ToString(), out cardNo))
                         {
-                            string gg = row[1].ToString();
+                            string userName = row[1].ToString();
 
-                            if (Helper.AddRowToTbllUser(controllerData.tblUser, gg, sss, EnableDoor, out retVal))
+                            if (Helper.AddRowToTbllUser(controllerData.tblUser, userName, cardNo, EnableDoor, out retVal))
                                 ++countDoorWasImported;
                             else
                                 ++countDoubleNumbers;
@@ -1492,7 +1492,7 @@ namespace CardControler
                         MyConnection.Close();
                 }
             }
-            saveDlg.Dispose();
+            openDlg.Dispose();
         }
         #endregion Import Microsoft Acces
 
