@@ -24,7 +24,7 @@ namespace CardControler
         {
             string strErr;
 
-            byte[] bpIP = new byte[4];
+            byte[] ip = new byte[4];
 
             // With automatic addressing the fields hold fixed values, so no validation is done.
             if (chkDHCP.Checked)
@@ -33,18 +33,18 @@ namespace CardControler
                 return;
             }
 
-            if (!txtIP.validate(out strErr, bpIP))
+            if (!txtIP.validate(out strErr, ip))
             {
-                MessageBox.Show(this, strErr, "Accessor 1.7");
+                MessageBox.Show(this, strErr, MainForm.ACCO_NAME);
                 return;
             }
             // The allowed port range of 1 to 65534 comes from the designer settings of txtPort. An
             // empty or non-numeric port is checked as 0, as txtPort itself does.
-            int intTemp;
-            int.TryParse(txtPort.Text, out intTemp);
-            if (!txtPort.validate(out strErr, intTemp))
+            int port;
+            int.TryParse(txtPort.Text, out port);
+            if (!txtPort.validate(out strErr, port))
             {
-                MessageBox.Show(this, strErr, "Accessor 1.7");
+                MessageBox.Show(this, strErr, MainForm.ACCO_NAME);
                 return;
             }
             DialogResult = DialogResult.OK;
@@ -54,7 +54,7 @@ namespace CardControler
         {
             if (chkDHCP.Checked)
             {
-                txtPort.Text = "80";
+                txtPort.Text = Controller.DEFAULT_PORT;
                 txtIP.Text = Controller.DHCP_NAME;
                 txtIP.Enabled = false;
                 txtPort.Enabled = false;
@@ -64,8 +64,8 @@ namespace CardControler
             }
             else
             {
-                txtIP.Text = "192.168.168.123";
-                txtPort.Text = "80";
+                txtIP.Text = Controller.DEFAULT_IP;
+                txtPort.Text = Controller.DEFAULT_PORT;
                 txtIP.Enabled = true;
                 txtPort.Enabled = true;
             }

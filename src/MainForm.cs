@@ -846,9 +846,9 @@ namespace CardControler
                 textBoxDelay4.Text = "4";
                 txtDoorName4.Text = string.Empty;
 
-                txtIPAddress.Text = "192.168.168.123";
+                txtIPAddress.Text = Controller.DEFAULT_IP;
 
-                txtPort.Text = "80";
+                txtPort.Text = Controller.DEFAULT_PORT;
 
                 txtGateway.Text = string.Empty;
                 cboMaskNetwork.SelectedIndex = 0;
